@@ -1,0 +1,9 @@
+namespace Rendario.Applications.SAL.Vacuum
+{
+    using System;
+
+    public class PumpAction : ActionItem, IPump
+    {
+        public PumpAction(Action start) : base (start) {}
+    }
+}
