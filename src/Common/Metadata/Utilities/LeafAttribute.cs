@@ -1,0 +1,8 @@
+using System;
+
+namespace Rendario.Common.Metadata.Utilities
+{
+    public class LeafAttribute : Attribute
+    {
+    }
+}

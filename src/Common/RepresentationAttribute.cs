@@ -1,0 +1,9 @@
+using System;
+
+namespace Rendario.Common
+{
+    public class RepresentationAttribute : Attribute
+    {
+        public string Name { get; set; }
+    }
+}

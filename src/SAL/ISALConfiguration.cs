@@ -1,0 +1,7 @@
+namespace Rendario.Applications.SAL
+{
+    public interface ISALConfiguration
+    {
+        SpecimenExchangeMechanism LoaderType { get; }
+    }
+}

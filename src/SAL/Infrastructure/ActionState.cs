@@ -1,0 +1,8 @@
+namespace Rendario.Applications.SAL.Infrastructure
+{
+    public enum ActionState
+    {
+        Available,
+        Running
+    }
+}

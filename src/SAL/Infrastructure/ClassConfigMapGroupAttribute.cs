@@ -1,0 +1,8 @@
+using System;
+
+namespace Rendario.Applications.SAL.Infrastructure
+{
+    public class ClassConfigMapGroupAttribute : Attribute
+    {
+    }
+}

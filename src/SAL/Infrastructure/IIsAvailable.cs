@@ -1,0 +1,7 @@
+namespace Rendario.Applications.SAL.Infrastructure
+{
+    public interface IIsAvailable
+    {
+        bool IsAvailable { get; }
+    }
+}

@@ -1,0 +1,9 @@
+using Rendario.ObjectModel;
+
+namespace Rendario.Applications.SAL.Infrastructure
+{
+    public interface ISessionInformation
+    {
+        Instrument Instrument { get; }
+    }
+}

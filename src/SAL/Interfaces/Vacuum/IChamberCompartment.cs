@@ -1,0 +1,6 @@
+namespace Rendario.Applications.SAL.Vacuum
+{
+    public interface IChamberCompartment : IVacuumControllableCompartment
+    {
+    }
+}

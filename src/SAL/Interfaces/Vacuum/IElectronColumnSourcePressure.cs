@@ -1,0 +1,9 @@
+using Rendario.Applications.SAL.Infrastructure;
+using Rendario.Common.Quantities;
+
+namespace Rendario.Applications.SAL.Vacuum
+{
+    public interface IElectronColumnSourcePressure : IActualValue<Pressure>
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Rendario.Applications.SAL.Vacuum
+{
+    public interface ILoadLockCompartement : IVacuumControllableCompartment
+    {
+        IExteriorAccess ExteriorAccess { get; }
+        IInteriorAccess InteriorAccess { get; }
+        ILidLiftEnergize LidLiftEnergize { get; }
+        ILidLiftRelease LidLiftRelease { get; }
+    }
+}

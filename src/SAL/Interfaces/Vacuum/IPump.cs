@@ -1,0 +1,8 @@
+using Rendario.Applications.SAL.Infrastructure;
+
+namespace Rendario.Applications.SAL.Vacuum
+{
+    public interface IPump : IAction
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Rendario.Applications.SAL.Vacuum
+{
+    public interface IValveLockClient
+    {
+        LoadlockAccessClient LockClient { get; set; }
+    }
+}

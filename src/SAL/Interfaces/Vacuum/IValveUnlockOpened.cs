@@ -1,0 +1,9 @@
+using Rendario.Applications.SAL.Infrastructure;
+
+namespace Rendario.Applications.SAL.Vacuum
+{
+    public interface IValveUnlockOpened : IAction
+    {
+        IValveLockClient ValveLockClient { get; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Rendario.Applications.SAL.Vacuum
+{
+    public enum LoadlockAccessClient
+    {
+        None,
+        Loader
+    }
+}

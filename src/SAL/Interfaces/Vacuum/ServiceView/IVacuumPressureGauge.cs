@@ -1,0 +1,10 @@
+using Rendario.Applications.SAL.Infrastructure;
+using Rendario.Common.Quantities;
+
+namespace Rendario.Applications.SAL.Vacuum.ServiceView
+{
+    public interface IVacuumPressureGauge : IVacuumGauge
+    {
+        IActualValue<Pressure> Pressure { get; }
+    }
+}

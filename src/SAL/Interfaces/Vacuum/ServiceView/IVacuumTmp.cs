@@ -1,0 +1,6 @@
+namespace Rendario.Applications.SAL.Vacuum.ServiceView
+{
+    public interface IVacuumTmp : IVacuumPump
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Rendario.Applications.SAL.Vacuum.ServiceView
+{
+    public enum VacuumGaugeState
+    {
+        Invalid
+    }
+}

@@ -1,0 +1,7 @@
+namespace Rendario.Applications.SAL.Vacuum
+{
+    public enum VacuumCompartmentType
+    {
+        PressureMonitored
+    }
+}

@@ -1,0 +1,9 @@
+namespace Rendario.Applications.SAL.Vacuum
+{
+    public enum VacuumState
+    {
+        PumpingIsAllowedWithoutLimitation,
+        Evacuating,
+        Venting
+    }
+}

@@ -1,0 +1,9 @@
+namespace Rendario.Applications.SAL
+{
+    public enum SpecimenExchangeMechanism
+    {
+        None,
+        VaccuumCluster,
+        VacuumSuitcase
+    }
+}
