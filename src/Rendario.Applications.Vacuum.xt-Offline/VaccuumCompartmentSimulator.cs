@@ -33,7 +33,7 @@ namespace Rendario.Applications.SAL.Vacuum
             this.pumpAction = new PumpAction(new Action(this.PumpCommand));
             this.ventAction = new VentAction(new Action(this.VentCommand));
             this.vacuumCompartmentState.ActualValueChanged += new EventHandler<EventArgs<VacuumCompartmentState>>(this.vacuumCompartmentState_ActualValueChanged);
-            this.vacuumCompartmentState_ActualValueChanged((object)this, new EventArgs<VacuumCompartmentState>(this.vacuumCompartmentState.ActualValue));
+            this.vacuumCompartmentState_ActualValueChanged(this, new EventArgs<VacuumCompartmentState>(this.vacuumCompartmentState.ActualValue));
         }
 
 
@@ -53,7 +53,7 @@ namespace Rendario.Applications.SAL.Vacuum
 
         public IVacuumCompartmentPressure Pressure
         {
-            get { return this.pressure as IVacuumCompartmentPressure; }
+            get { return this.pressure; }
         }
 
         public string Name

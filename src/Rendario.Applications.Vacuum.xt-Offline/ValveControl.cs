@@ -38,22 +38,22 @@ namespace Rendario.Applications.SAL.Vacuum
         }
         public IValveClose Close
         {
-            get { return this.valveClose as IValveClose; }
+            get { return this.valveClose; }
         }
 
         public IValveLockOpen LockOpen
         {
-            get { return this.valveLockOpen as IValveLockOpen; }
+            get { return this.valveLockOpen; }
         }
 
         public IValveOpen Open
         {
-            get { return this.valveOpen as IValveOpen; }
+            get { return this.valveOpen; }
         }
 
         public IValveUnlockOpened UnlockOpened
         {
-            get { return this.valveUnlockOpened as IValveUnlockOpened; }
+            get { return this.valveUnlockOpened; }
         }
         #endregion IVacuumValve Members
 
