@@ -42,14 +42,14 @@ namespace Rendario.Applications.SAL.Vacuum.ServiceView
 
         public VacuumOnOffDevice FindVacuumOnOffDevice(string name)
         {
-            var onOfdevice = elements.Where(item => String.Compare(item.Name, name, true) == 0 &&
-                                                    item is VacuumOnOffDevice);
+            var onOffDevices = elements.Where(item => String.Compare(item.Name, name, true) == 0 &&
+                                                     item is VacuumOnOffDevice);
 
-            if (onOfdevice.Count() == 1)
-                return onOfdevice.First() as VacuumOnOffDevice;
+            if (onOffDevices.Count() == 1)
+                return onOffDevices.First() as VacuumOnOffDevice;
 
             throw new ArgumentOutOfRangeException(string.Format("Could not find single valve with name '{0}'. " +
-                "Number of elements found {1}.", name, onOfdevice.Count()));
+                "Number of elements found {1}.", name, onOffDevices.Count()));
         }
     }
 }
